@@ -1,6 +1,7 @@
 #pragma checksum "/Views/DocPhoneRecordItem/Edit.cshtml" "{8829d00f-11b8-4213-878b-770e8597ac16}" "d83c723a9338d41ae5f75eb279c852b711b9d294"
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecordItem_Edit), @"mvc.1.0.view", @"/Views/DocPhoneRecordItem/Edit.cshtml")]
 namespace AspNetCore
 {
     #line hidden

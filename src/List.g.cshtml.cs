@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocRecording_List), @"mvc.1.0.view", @"/Views/DocRecording/List.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,4 +1,5 @@
 #pragma checksum "/Views/DocPhoneRecordItem/ListShow.cshtml" "{ff1816ec-aa5e-4d10-87f7-6f4963833460}" "82fac884b2e20c4a0edfb2781d1f26426b7b7512"
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecordItem_ListShow), @"mvc.1.0.view", @"/Views/DocPhoneRecordItem/ListShow.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecord_MergeDoc), @"mvc.1.0.view", @"/Views/DocPhoneRecord/MergeDoc.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecordItem_List), @"mvc.1.0.view", @"/Views/DocPhoneRecordItem/List.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecord_List), @"mvc.1.0.view", @"/Views/DocPhoneRecord/List.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_SysDept_Edit), @"mvc.1.0.view", @"/Views/SysDept/Edit.cshtml")]
 namespace AspNetCore
 {
     #line hidden

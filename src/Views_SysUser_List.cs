@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_SysUser_List), @"mvc.1.0.view", @"/Views/SysUser/List.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_DocPhoneRecord_Voice), @"mvc.1.0.view", @"/Views/DocPhoneRecord/Voice.cshtml")]
 namespace AspNetCore
 {
     #line hidden
