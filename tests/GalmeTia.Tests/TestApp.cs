@@ -38,6 +38,17 @@ namespace GalmeTia.Tests
             return JsonDocument.Parse(reply.Content.ReadAsStringAsync().Result).RootElement;
         }
 
+        /// <summary>Saves a user of that Type through SysUser/Save and returns its Id.</summary>
+        public static int AddUser(HttpClient client, string name, string type, string phone = null, string password = "pw") =>
+            Post(client, "/SysUser/Save", ("Code", name), ("Name", name), ("Sex", "男"), ("Type", type), ("Phone", phone ?? name), ("Password", password))
+                .GetProperty("Id").GetInt32();
+
+        /// <summary>Saves a car of that station and crew through BaseCar/Save and returns its Id.</summary>
+        public static int AddCar(HttpClient client, string code, int station, int doctor, int nurse, int driver, string status = "待命") =>
+            Post(client, "/BaseCar/Save", ("Code", code), ("Type", "线路" + code), ("Status", status), ("StationId", station.ToString()),
+                ("LicensePlate", "鲁A" + code), ("DoctorsId", doctor.ToString()), ("NurseId", nurse.ToString()), ("DriverId", driver.ToString()))
+                .GetProperty("Id").GetInt32();
+
         public static string Get(HttpClient client, string url) => client.GetStringAsync(url).Result;
 
         protected override void Dispose(bool disposing)
