@@ -24,7 +24,11 @@ namespace GalmeTia.Tests
         public HttpClient SignIn(string phone = "admin", string password = "admin")
         {
             var client = CreateClient();
-            client.PostAsync("/Home/Login", Form(("Phone", phone), ("Password", password))).Result.EnsureSuccessStatusCode();
+            var reply = client.PostAsync("/Home/Login", Form(("Phone", phone), ("Password", password))).Result;
+            if (reply.RequestMessage.RequestUri.AbsolutePath != "/Home/Index")
+            {
+                throw new InvalidOperationException("sign-in refused for " + phone);
+            }
             return client;
         }
 

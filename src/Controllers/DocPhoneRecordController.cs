@@ -1,0 +1,134 @@
+using GalmeTia.EntityModel;
+using GalmeTia.EntityModel.ViewModel;
+using GalmeTia.EntityModel.ViewModel.FilterViewModel;
+using GalmeTia.Models.JsonBeans.InfoBeans;
+using GalmeTia.Tools;
+using GalmeTia.Tools.PubEnum;
+using Microsoft.AspNetCore.Mvc;
+
+namespace GalmeTia.Controllers
+{
+    public class DocPhoneRecordController : Controller
+    {
+        private readonly GalmeTiaContext db;
+
+        public DocPhoneRecordController(GalmeTiaContext db) => this.db = db;
+
+        public IActionResult List()
+        {
+            ViewBag.modelUrl = "/DocPhoneRecord/ListModel";
+            ViewBag.IsAdmin = User.IsAdmin();
+            ViewBag.Type = User.TypeCode();
+            return View();
+        }
+
+        public IActionResult ListModel() => Json(new ListViewModel("DocPhoneRecord"));
+
+        public IActionResult Find(DocPhoneRecordFilter filter)
+        {
+            var query = db.DocPhoneRecord.AsQueryable();
+            if (filter.FromDate != null)
+            {
+                query = query.Where(d => d.ComePhoneTime >= filter.FromDate.Value.Date);
+            }
+            if (filter.ToDate != null)
+            {
+                var end = filter.ToDate.Value.Date.AddDays(1);
+                query = query.Where(d => d.ComePhoneTime < end);
+            }
+            if (!string.IsNullOrEmpty(filter.LinkMan))
+            {
+                query = query.Where(d => d.LinkMan.Contains(filter.LinkMan));
+            }
+            if (!string.IsNullOrEmpty(filter.LiinkPhone))
+            {
+                query = query.Where(d => d.LiinkPhone.Contains(filter.LiinkPhone));
+            }
+            if (!string.IsNullOrEmpty(filter.Address))
+            {
+                query = query.Where(d => d.Address1.Contains(filter.Address) || d.Address2.Contains(filter.Address) || d.Address3.Contains(filter.Address));
+            }
+            if (filter.State == DocState.Accepted)
+            {
+                query = query.Where(d => d.State == DocState.Accepted);
+            }
+            else if (filter.State == DocState.NotAccepted)
+            {
+                query = query.Where(d => d.State != DocState.Accepted);
+            }
+            return Json(PageInfo<DocPhoneRecord>.Create(query.OrderByDescending(d => d.ComePhoneTime), filter));
+        }
+
+        public IActionResult Edit(int? id)
+        {
+            ViewBag.modelUrl = "/DocPhoneRecord/EditModel/" + id;
+            ViewBag.Id = id;
+            ViewBag.IsAdmin = User.IsAdmin();
+            ViewBag.Type = User.TypeCode();
+            ViewBag.UserId = User.UserId();
+            ViewBag.StationList = db.UsersOfType(UserType.Station);
+            return View();
+        }
+
+        //新受理：呼救号按时间生成，来电时间为现在，下拉框取第一项
+        public IActionResult EditModel(int? id) => Json(new EditViewModel(db.DocPhoneRecord.Find(id ?? 0) ?? new DocPhoneRecord
+        {
+            DocNo = DateTime.Now.ToString("yyyyMMddHHmmssfff"),
+            ComePhoneTime = DateTime.Now,
+            EventSrc = "呼救",
+            EventType = "救治",
+            EventState = "受理",
+            HelpType = "类型一",
+            ChooseHospital = "无需求",
+            Condition = "重",
+            Sex = "不详",
+            Age = "不详",
+            Identity = "中国",
+            Relationship = "本人"
+        }, "DocPhoneRecord"));
+
+        //派了车的受理，车辆转为任务中
+        [HttpPost]
+        public IActionResult Save(DocPhoneRecord model)
+        {
+            if (string.IsNullOrEmpty(model.State))
+            {
+                model.State = DocState.Accepted;
+            }
+            if (model.Id == 0)
+            {
+                model.CreatedDate = DateTime.Now;
+            }
+            var car = db.BaseCar.Find(model.CarId ?? 0);
+            if (car != null)
+            {
+                car.Status = CarStatus.OnTask;
+            }
+            db.Update(model);
+            db.SaveChanges();
+            return Json(new ResultInfo { success = true, message = "保存成功", Id = model.Id });
+        }
+
+        [HttpPost]
+        public IActionResult Delete(int id)
+        {
+            var doc = db.DocPhoneRecord.Find(id);
+            if (doc == null)
+            {
+                return Json(new MsgInfo { success = false, msg = "记录不存在" });
+            }
+            db.DocPhoneRecord.Remove(doc);
+            db.SaveChanges();
+            return Json(new MsgInfo { success = true, msg = "删除成功" });
+        }
+
+        public IActionResult GetDocById(int id)
+        {
+            var doc = db.DocPhoneRecord.Find(id);
+            return Json(new MsgInfo { success = doc != null, msg = doc });
+        }
+
+        //合并保存时选择任务中的车辆
+        public IActionResult MergeDoc() => View();
+    }
+}
