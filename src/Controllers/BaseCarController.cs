@@ -32,7 +32,7 @@ namespace GalmeTia.Controllers
         public IActionResult ListModel() => Json(new ListViewModel("BaseCar"));
 
         public IActionResult Find(PageFilter filter) =>
-            Json(PageInfo<BaseCar>.Create(db.BaseCar.OrderByDescending(c => c.Id), filter));
+            Json(PageInfo.Create(db.BaseCar.OrderByDescending(c => c.Id), filter));
 
         public IActionResult Edit(int? id)
         {

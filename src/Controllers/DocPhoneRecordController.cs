@@ -56,7 +56,7 @@ namespace GalmeTia.Controllers
             {
                 query = query.Where(d => d.State != DocState.Accepted);
             }
-            return Json(PageInfo<DocPhoneRecord>.Create(query.OrderByDescending(d => d.ComePhoneTime), filter));
+            return Json(PageInfo.Create(query.OrderByDescending(d => d.ComePhoneTime), filter));
         }
 
         public IActionResult Edit(int? id)

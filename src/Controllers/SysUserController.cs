@@ -21,7 +21,7 @@ namespace GalmeTia.Controllers
         public IActionResult ListModel() => Json(new ListViewModel("SysUser"));
 
         public IActionResult Find(PageFilter filter) =>
-            Json(PageInfo<SysUser>.Create(db.SysUser.OrderByDescending(u => u.Id), filter));
+            Json(PageInfo.Create(db.SysUser.OrderByDescending(u => u.Id), filter));
 
         public IActionResult Edit(int? id)
         {

@@ -11,6 +11,7 @@ namespace GalmeTia.EntityModel
         public DbSet<BaseCar> BaseCar { get; set; }
         public DbSet<DocPhoneRecord> DocPhoneRecord { get; set; }
         public DbSet<BaseHarassingPhone> BaseHarassingPhone { get; set; }
+        public DbSet<DocPhoneRecordItem> DocPhoneRecordItem { get; set; }
 
         /// <summary>The users of one Type: the stations, doctors, nurses or drivers to choose from.</summary>
         public List<SysUser> UsersOfType(string type) => SysUser.Where(u => u.Type == type).OrderBy(u => u.Id).ToList();

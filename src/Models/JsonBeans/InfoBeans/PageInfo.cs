@@ -9,8 +9,12 @@ namespace GalmeTia.Models.JsonBeans.InfoBeans
     {
         public int total { get; set; }
         public List<T> rows { get; set; }
+    }
 
-        public static PageInfo<T> Create(IQueryable<T> query, PageFilter filter) => new PageInfo<T>
+    public static class PageInfo
+    {
+        /// <summary>The filter's page of the query, and how many rows it has in all.</summary>
+        public static PageInfo<T> Create<T>(IQueryable<T> query, PageFilter filter) => new PageInfo<T>
         {
             total = query.Count(),
             rows = query.Skip((filter.page - 1) * filter.rows).Take(filter.rows).ToList()
