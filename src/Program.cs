@@ -1,4 +1,5 @@
 using GalmeTia.EntityModel;
+using GalmeTia.Tools;
 using GalmeTia.Tools.PubEnum;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Mvc.Authorization;
@@ -24,6 +25,12 @@ namespace GalmeTia
             builder.Services.Configure<WebEncoderOptions>(o => o.TextEncoderSettings = new TextEncoderSettings(UnicodeRanges.All));
             builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
                 .AddCookie(o => o.LoginPath = "/Home/Login");
+            //录音和打印目录相对于站点目录
+            foreach (var folder in new[] { "RecordingPath", "PrintPath" })
+            {
+                builder.Configuration[folder] = Path.Combine(builder.Environment.ContentRootPath, builder.Configuration[folder]);
+            }
+            builder.Services.AddHttpClient<OmClient>();
             builder.Services.AddDbContext<GalmeTiaContext>(o => o.UseSqlite(builder.Configuration.GetConnectionString("GalmeTia")));
 
             var app = builder.Build();

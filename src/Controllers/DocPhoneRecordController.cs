@@ -1,4 +1,6 @@
+using System.Globalization;
 using GalmeTia.EntityModel;
+using GalmeTia.EntityModel.DtoModel;
 using GalmeTia.EntityModel.ViewModel;
 using GalmeTia.EntityModel.ViewModel.FilterViewModel;
 using GalmeTia.Models.JsonBeans.InfoBeans;
@@ -11,8 +13,13 @@ namespace GalmeTia.Controllers
     public class DocPhoneRecordController : Controller
     {
         private readonly GalmeTiaContext db;
+        private readonly string recordingPath;
 
-        public DocPhoneRecordController(GalmeTiaContext db) => this.db = db;
+        public DocPhoneRecordController(GalmeTiaContext db, IConfiguration configuration)
+        {
+            this.db = db;
+            recordingPath = configuration["RecordingPath"];
+        }
 
         public IActionResult List()
         {
@@ -130,5 +137,48 @@ namespace GalmeTia.Controllers
 
         //合并保存时选择任务中的车辆
         public IActionResult MergeDoc() => View();
+
+        //录音：{RecordingPath}/{yyyy-MM-dd}/{yyyyMMddHHmmss}_{号码}.wav
+        public IActionResult Voice()
+        {
+            ViewBag.FindlUrl = "/DocPhoneRecord/VoiceFind";
+            return View();
+        }
+
+        public IActionResult VoiceFind(string FromDate)
+        {
+            var folder = Path.Combine(recordingPath, FromDate ?? "");
+            var files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.wav").OrderBy(f => f).ToList() : new List<string>();
+            if (files.Count == 0)
+            {
+                return Json(new MsgInfo { success = false, msg = "当天没有录音" });
+            }
+            return Json(new MsgInfo { success = true, msg = files.Select(f => new CommonDto { S1 = Path.GetFileName(f), DT0 = RecordingTime(f) }).ToList() });
+        }
+
+        //id 为 {日期}@{文件名}
+        public IActionResult DownRecordingTwo(string id)
+        {
+            var parts = id.Split('@');
+            return PhysicalFile(Path.Combine(recordingPath, parts[0], parts[1]), "audio/wav");
+        }
+
+        //受理的录音：来电当天、呼救号码的录音中时间最近的一个
+        public IActionResult DownRecording(int id)
+        {
+            var doc = db.DocPhoneRecord.Find(id);
+            var folder = Path.Combine(recordingPath, doc.ComePhoneTime.ToString("yyyy-MM-dd"));
+            var file = Directory.Exists(folder) && !string.IsNullOrEmpty(doc.Phone)
+                ? Directory.GetFiles(folder, "*_" + doc.Phone + ".wav").OrderBy(f => Math.Abs((RecordingTime(f) - doc.ComePhoneTime).Ticks)).FirstOrDefault()
+                : null;
+            if (file == null)
+            {
+                return Content("没有录音");
+            }
+            return PhysicalFile(file, "audio/wav");
+        }
+
+        private static DateTime RecordingTime(string file) =>
+            DateTime.ParseExact(Path.GetFileName(file).Substring(0, 14), "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
     }
 }

@@ -12,6 +12,7 @@ namespace GalmeTia.EntityModel
         public DbSet<DocPhoneRecord> DocPhoneRecord { get; set; }
         public DbSet<BaseHarassingPhone> BaseHarassingPhone { get; set; }
         public DbSet<DocPhoneRecordItem> DocPhoneRecordItem { get; set; }
+        public DbSet<DocRecording> DocRecording { get; set; }
 
         /// <summary>The users of one Type: the stations, doctors, nurses or drivers to choose from.</summary>
         public List<SysUser> UsersOfType(string type) => SysUser.Where(u => u.Type == type).OrderBy(u => u.Id).ToList();
