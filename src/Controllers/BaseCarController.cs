@@ -69,14 +69,8 @@ namespace GalmeTia.Controllers
         [HttpPost]
         public IActionResult Delete(int id)
         {
-            var car = db.BaseCar.Find(id);
-            if (car == null)
-            {
-                return Json(new MsgInfo { success = false, msg = "记录不存在" });
-            }
-            db.BaseCar.Remove(car);
-            db.SaveChanges();
-            return Json(new MsgInfo { success = true, msg = "删除成功" });
+            var deleted = db.DeleteById<BaseCar>(id);
+            return Json(new MsgInfo { success = deleted, msg = ResultInfo.DeleteText(deleted) });
         }
 
         //待派车辆：站点的待命车辆，id 为空时为全部站点

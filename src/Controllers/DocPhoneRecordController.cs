@@ -119,14 +119,8 @@ namespace GalmeTia.Controllers
         [HttpPost]
         public IActionResult Delete(int id)
         {
-            var doc = db.DocPhoneRecord.Find(id);
-            if (doc == null)
-            {
-                return Json(new MsgInfo { success = false, msg = "记录不存在" });
-            }
-            db.DocPhoneRecord.Remove(doc);
-            db.SaveChanges();
-            return Json(new MsgInfo { success = true, msg = "删除成功" });
+            var deleted = db.DeleteById<DocPhoneRecord>(id);
+            return Json(new MsgInfo { success = deleted, msg = ResultInfo.DeleteText(deleted) });
         }
 
         public IActionResult GetDocById(int id)

@@ -129,14 +129,8 @@ namespace GalmeTia.Controllers
         [HttpPost]
         public IActionResult Delete(int id)
         {
-            var item = db.DocPhoneRecordItem.Find(id);
-            if (item == null)
-            {
-                return Json(new { success = false, msg = "记录不存在", message = "记录不存在" });
-            }
-            db.DocPhoneRecordItem.Remove(item);
-            db.SaveChanges();
-            return Json(new { success = true, msg = "删除成功", message = "删除成功" });
+            var deleted = db.DeleteById<DocPhoneRecordItem>(id);
+            return Json(new { success = deleted, msg = ResultInfo.DeleteText(deleted), message = ResultInfo.DeleteText(deleted) });
         }
     }
 }

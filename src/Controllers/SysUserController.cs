@@ -43,14 +43,8 @@ namespace GalmeTia.Controllers
         [HttpPost]
         public IActionResult Delete(int id)
         {
-            var user = db.SysUser.Find(id);
-            if (user == null)
-            {
-                return Json(new ResultInfo { success = false, message = "记录不存在" });
-            }
-            db.SysUser.Remove(user);
-            db.SaveChanges();
-            return Json(new ResultInfo { success = true, message = "删除成功" });
+            var deleted = db.DeleteById<SysUser>(id);
+            return Json(new ResultInfo { success = deleted, message = ResultInfo.DeleteText(deleted) });
         }
     }
 }

@@ -14,6 +14,19 @@ namespace GalmeTia.EntityModel
         public DbSet<DocPhoneRecordItem> DocPhoneRecordItem { get; set; }
         public DbSet<DocRecording> DocRecording { get; set; }
 
+        /// <summary>Removes the row of that Id; false when there is none.</summary>
+        public bool DeleteById<T>(int id) where T : class
+        {
+            var row = Set<T>().Find(id);
+            if (row == null)
+            {
+                return false;
+            }
+            Set<T>().Remove(row);
+            SaveChanges();
+            return true;
+        }
+
         /// <summary>The users of one Type: the stations, doctors, nurses or drivers to choose from.</summary>
         public List<SysUser> UsersOfType(string type) => SysUser.Where(u => u.Type == type).OrderBy(u => u.Id).ToList();
     }
