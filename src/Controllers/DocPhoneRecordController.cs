@@ -81,7 +81,7 @@ namespace GalmeTia.Controllers
         public IActionResult EditModel(int? id) => Json(new EditViewModel(db.DocPhoneRecord.Find(id ?? 0) ?? new DocPhoneRecord
         {
             DocNo = DateTime.Now.ToString("yyyyMMddHHmmssfff"),
-            ComePhoneTime = DateTime.Now,
+            ComePhoneTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
             EventSrc = "呼救",
             EventType = "救治",
             EventState = "受理",
