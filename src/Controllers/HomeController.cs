@@ -1,5 +1,6 @@
 using System.Security.Claims;
 using GalmeTia.EntityModel;
+using GalmeTia.Tools;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authorization;
@@ -16,7 +17,7 @@ namespace GalmeTia.Controllers
         //框架页：菜单和选项卡
         public IActionResult Index()
         {
-            ViewBag.UserName = User.FindFirstValue("Name");
+            ViewBag.UserName = User.UserName();
             return View();
         }
 
