@@ -96,12 +96,16 @@ namespace AspNetCore
             try {
                 var dhpdStrTmp = vm.model.PhoneJudgment();
                 dhpdStrTmp = dhpdStrTmp.replace(/\；/g, ""，"");
-                dhpdStrTmp = dhpdStrTmp.replace(/\：/g, ""，"");
                 dhpdStrTmp = dhpdStrTmp.replace(/\ /g, """");
                 var checkboxList = $(""#dhpdDiv input[type=checkbox]"");
+                var legend = null;
                 for (let str of dhpdStrTmp.split(""，"")) {
+                    if (str.indexOf(""："") >= 0) {
+                        legend = str.split(""："")[0];
+                        str = str.split(""："")[1];
+                    }
                     for (var i = 0; i < checkboxList.length; i++) {
-                        if (str == checkboxList[i].value) {
+                        if (str == checkboxList[i].value && (legend == null || checkboxList[i].parentNode.getElementsByTagName(""legend"")[0].innerHTML == legend)) {
                             checkboxList[i].checked = true;
                         }
                     }

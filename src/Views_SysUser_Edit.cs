@@ -72,13 +72,14 @@ using GalmeTia.Models.JsonBeans.MyRestClientBeans;
 #line default
 #line hidden
             EndContext();
-            // One context of 2377 characters covers all three WriteLiteral calls, even where a
+            // One context of 2448 characters covers all three WriteLiteral calls, even where a
             // split cuts a word such as grid_va|l.
-            BeginContext(184, 2377, true);
+            BeginContext(184, 2448, true);
             // The view model is built only after the post returns, so the buttons stay unbound
             // until then, and stay unbound if the post fails.
             WriteLiteral(@"';
         $.post(modelUrl, function (data) {
+            $('#Password').textbox({ required: !data.model.Id });
             ko.applyBindings(new EditViewModel(data));
         });
     });
@@ -124,12 +125,13 @@ using GalmeTia.Models.JsonBeans.MyRestClientBeans;
         <td class=""grid_lbl"">电话(登陆账号)</td>
         <td class=""grid_val""><input type=""text"" class=""easyui-textbox"" id=""Phone"" name=""Phone"" data-options=""required:tr");
             // Per its label, Phone is also the login account. Every field on this form carries
-            // required:true.
+            // required:true, but the script above lifts it from Password for a saved user, whose
+            // password is not sent and stays as it is when left empty.
             WriteLiteral(@"ue,width:175"" data-bind=""textboxValue:model.Phone"" /></td>
     </tr>
     <tr>
         <td class=""grid_lbl"">登录密码</td>
-        <td class=""grid_val""><input type=""text"" class=""easyui-textbox"" id=""Password"" name=""Password"" data-options=""required:true,width:175"" data-bind=""textboxValue:model.Password"" /></td>
+        <td class=""grid_val""><input type=""password"" class=""easyui-textbox"" id=""Password"" name=""Password"" data-options=""required:true,width:175"" data-bind=""textboxValue:model.Password"" /></td>
     </tr>
 </table>");
             EndContext();

@@ -1,4 +1,5 @@
 using System.Net;
+using System.Text.Json;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 using static GalmeTia.Tests.TestApp;
@@ -71,9 +72,17 @@ namespace GalmeTia.Tests
         public void SavedDoctorSignsInWithPhoneAndPassword()
         {
             using var app = new TestApp();
-            Post(app.SignIn(), "/SysUser/Save", ("Code", "D02"), ("Name", "李医生"), ("Sex", "男"), ("Type", "医生"), ("Phone", "13900000002"), ("Password", "pw2"));
+            var admin = app.SignIn();
+            var id = Post(admin, "/SysUser/Save", ("Code", "D02"), ("Name", "李医生"), ("Sex", "男"), ("Type", "医生"), ("Phone", "13900000002"), ("Password", "pw2"))
+                .GetProperty("Id").GetInt32();
             var frame = Get(app.SignIn("13900000002", "pw2"), "/Home/Index");
             Assert.Contains("李医生", frame);
+
+            // The stored password never goes to the browser; saving the form with it empty keeps it.
+            Assert.Equal(JsonValueKind.Null, Post(admin, "/SysUser/EditModel/" + id).GetProperty("model").GetProperty("Password").ValueKind);
+            Assert.DoesNotContain("pw2", admin.PostAsync("/SysUser/Find", null).Result.Content.ReadAsStringAsync().Result);
+            Post(admin, "/SysUser/Save", ("Id", id.ToString()), ("Code", "D02"), ("Name", "李医生"), ("Sex", "男"), ("Type", "医生"), ("Phone", "13900000002"), ("Password", ""));
+            app.SignIn("13900000002", "pw2");
         }
     }
 }
